@@ -105,8 +105,8 @@ namespace DWL4200_Graphical_Display
 					this.label31.Visible = true;
 					// The absolute offset comes off first and the reference second. Both are in
 					// degrees, and both are applied before rounding and folding.
-					this.RealAngle1X = (float)(this.RealAngle1X - this.abs_meter_value1_offset_x);
-					this.RealAngle1Y = (float)(this.RealAngle1Y - this.abs_meter_value1_offset_y);
+					this.RealAngle1X = (float)(this.RealAngle1X - abs_meter_value1_offset_x);
+					this.RealAngle1Y = (float)(this.RealAngle1Y - abs_meter_value1_offset_y);
 				}
 				else
 				{
@@ -435,8 +435,8 @@ namespace DWL4200_Graphical_Display
 					this.label23.Visible = true;
 					this.label27.Visible = true;
 					this.label31.Visible = true;
-					this.RealAngle2X = (float)(this.RealAngle2X - this.abs_meter_value2_offset_x);
-					this.RealAngle2Y = (float)(this.RealAngle2Y - this.abs_meter_value2_offset_y);
+					this.RealAngle2X = (float)(this.RealAngle2X - abs_meter_value2_offset_x);
+					this.RealAngle2Y = (float)(this.RealAngle2Y - abs_meter_value2_offset_y);
 				}
 				else
 				{
@@ -728,8 +728,8 @@ namespace DWL4200_Graphical_Display
 					this.label23.Visible = true;
 					this.label27.Visible = true;
 					this.label31.Visible = true;
-					this.RealAngle3X = (float)(this.RealAngle3X - this.abs_meter_value3_offset_x);
-					this.RealAngle3Y = (float)(this.RealAngle3Y - this.abs_meter_value3_offset_y);
+					this.RealAngle3X = (float)(this.RealAngle3X - abs_meter_value3_offset_x);
+					this.RealAngle3Y = (float)(this.RealAngle3Y - abs_meter_value3_offset_y);
 				}
 				else
 				{
@@ -944,7 +944,7 @@ namespace DWL4200_Graphical_Display
 					return;
 				}
 			}
-			else if (this.selected_sensor == 4)
+			else if (selected_sensor == 4)
 			{
 				if (MainForm.alt_zero_dual_on)
 				{
@@ -1019,8 +1019,8 @@ namespace DWL4200_Graphical_Display
 					this.label23.Visible = true;
 					this.label27.Visible = true;
 					this.label31.Visible = true;
-					this.RealAngle4X = (float)(this.RealAngle4X - this.abs_meter_value4_offset_x);
-					this.RealAngle4Y = (float)(this.RealAngle4Y - this.abs_meter_value4_offset_y);
+					this.RealAngle4X = (float)(this.RealAngle4X - abs_meter_value4_offset_x);
+					this.RealAngle4Y = (float)(this.RealAngle4Y - abs_meter_value4_offset_y);
 				}
 				else
 				{

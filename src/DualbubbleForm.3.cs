@@ -1,9 +1,11 @@
 using System;
+using System.Collections.Generic;
 using System.ComponentModel;
 using System.Diagnostics;
 using System.IO;
+using System.Linq;
+using System.Text;
 using System.Windows.Forms;
-using Microsoft.VisualBasic.PowerPacks;
 
 namespace DWL4200_Graphical_Display
 {
@@ -53,12 +55,12 @@ namespace DWL4200_Graphical_Display
             // of restarting at 1. lastSample is fixed once, so a run adds exactly numberOfSamples
             // rows unless cancelled. For example, 10 earlier samples and 5 requested give counters
             // 10 to 14, shown as rows 11 to 15.
-            for (int lastSample = sampleCounter + numberOfSamples; sampleCounter < lastSample && !BckGndWorkerGridData.CancellationPending; sampleCounter++)
+            for (int lastSample = sampleCounter + numberOfSamples; sampleCounter < lastSample; sampleCounter++)
             {
                 // Each deadline is measured from the start of the stopwatch, not from the previous
-                // sample, so a late wake-up does not push back later samples. The cast drops any
-                // fractional milliseconds, so 250.7 becomes 250.
-                long expectedElapsed = (sampleCounter + 1) * (long)samplingInterval;
+                // sample, so a late wake-up does not push back later samples. They count from this
+                // run's first sample. The cast drops any fractional milliseconds, so 250.7 becomes 250.
+                long expectedElapsed = (sampleCounter + 1 - (lastSample - numberOfSamples)) * (long)samplingInterval;
 
                 //Batalkan bila pengguna halau background worker
                 if (BckGndWorkerGridData.CancellationPending == true)
@@ -126,7 +128,7 @@ namespace DWL4200_Graphical_Display
                         RealAngle1Y_save -= 360;
                     }
 
-                    if (Math.Abs(DAngle_real_sensor1_x_save) < 17 && Math.Abs(RealAngle1Y_save) < 17)
+                    if (Math.Abs(RealAngle1X_save) < 17 && Math.Abs(RealAngle1Y_save) < 17)
                     {
                         // If no unit flag is set, the strings keep the text from the previous
                         // sample. On the first sample they stay empty.
@@ -187,8 +189,8 @@ namespace DWL4200_Graphical_Display
 
                     if (MainForm.alt_zero_dual_on)
                     {
-                        RealAngle2X_save = (float)(RealAngle2X_save - MainForm.sensor1.alt_value_x);
-                        RealAngle2Y_save = (float)(RealAngle2Y_save - MainForm.sensor1.alt_value_y);
+                        RealAngle2X_save = (float)(RealAngle2X_save - MainForm.sensor2.alt_value_x);
+                        RealAngle2Y_save = (float)(RealAngle2Y_save - MainForm.sensor2.alt_value_y);
                     }
 
                     if (RealAngle2X_save >= 270 && RealAngle2X_save <= 360)
@@ -254,8 +256,8 @@ namespace DWL4200_Graphical_Display
 
                     if (MainForm.alt_zero_dual_on)
                     {
-                        RealAngle3X_save = (float)(RealAngle3X_save - MainForm.sensor1.alt_value_x);
-                        RealAngle3Y_save = (float)(RealAngle3Y_save - MainForm.sensor1.alt_value_y);
+                        RealAngle3X_save = (float)(RealAngle3X_save - MainForm.sensor3.alt_value_x);
+                        RealAngle3Y_save = (float)(RealAngle3Y_save - MainForm.sensor3.alt_value_y);
                     }
 
                     if (RealAngle3X_save >= 270 && RealAngle3X_save <= 360)
@@ -321,8 +323,8 @@ namespace DWL4200_Graphical_Display
 
                     if (MainForm.alt_zero_dual_on)
                     {
-                        RealAngle4X_save = (float)(RealAngle4X_save - MainForm.sensor1.alt_value_x);
-                        RealAngle4Y_save = (float)(RealAngle4Y_save - MainForm.sensor1.alt_value_y);
+                        RealAngle4X_save = (float)(RealAngle4X_save - MainForm.sensor4.alt_value_x);
+                        RealAngle4Y_save = (float)(RealAngle4Y_save - MainForm.sensor4.alt_value_y);
                     }
 
                     if (RealAngle4X_save >= 270 && RealAngle4X_save <= 360)
@@ -399,6 +401,9 @@ namespace DWL4200_Graphical_Display
         /// </summary>
         private void BckGndWorkerGridData_RunWorkerCompleted(object sender, RunWorkerCompletedEventArgs e)
         {
+            autosaveTimer.Stop();
+            autosaveRunning = false;
+
             if (e.Cancelled == true)
             {
                 MessageBox.Show("Data listing was cancelled.", "Data Listing", MessageBoxButtons.OK,
@@ -456,6 +461,42 @@ namespace DWL4200_Graphical_Display
                 // tries again on the next tick.
                 Console.WriteLine("Failed to autosave: " + ex.Message);
             }
+        }
+
+        private void ExportDataGridViewToCSV(string filePath)
+        {
+            var lines = new List<string>();
+            lines.Add(string.Join(",", sampleDataGridView.Columns.Cast<DataGridViewColumn>().Select(column => column.HeaderText)));
+            foreach (DataGridViewRow row in sampleDataGridView.Rows)
+            {
+                lines.Add(string.Join(",", row.Cells.Cast<DataGridViewCell>().Select(cell => cell.Value)));
+            }
+            File.WriteAllLines(filePath, lines, Encoding.UTF8);
+        }
+
+        private void button_start_Click(object sender, EventArgs e)
+        {
+            double samplingInterval = (double)durationinput.Value;
+            if ((string)cmbBox_time.SelectedItem == "Second(s)")
+            {
+                samplingInterval *= 1000;
+            }
+            button_start.Enabled = false;
+            button_clear.Enabled = false;
+            button_stop.Enabled = true;
+            autosaveTimer.Start();
+            BckGndWorkerGridData.RunWorkerAsync(((int)sampleinput.Value, samplingInterval));
+        }
+
+        private void button_stop_Click(object sender, EventArgs e)
+        {
+            BckGndWorkerGridData.CancelAsync();
+        }
+
+        private void button_clear_Click(object sender, EventArgs e)
+        {
+            sampleDataGridView.Rows.Clear();
+            sampleCounter = 0;
         }
 
         /// <summary>

@@ -11,10 +11,7 @@ using NationalInstruments.UI.WindowsForms;
 using System.Threading;
 
 using System.Security.Permissions;
-using C1.Win.C1Gauge;
-using InTheHand.Net.Sockets;
 using System.Management;
-using C1.Win.C1FlexGrid;
 
 
 using Microsoft.CSharp.RuntimeBinder;
@@ -30,8 +27,8 @@ namespace DWL4200_Graphical_Display
 		/// Standard numeric format strings: "N2" gives two decimals with group separators. The inch
 		/// display uses "N3" so small inch values keep one more digit.
 		/// </summary>
-		private const String DWL4200="N2";
-		private const String DWL4200_inch="N3";
+		private readonly String DWL4200="N2";
+		private readonly String DWL4200_inch="N3";
 		private const int max_value=17;
 		/// <summary>
 		/// Sensor numbers start at 1, not 0, so 0 never matches a sensor.
@@ -397,6 +394,22 @@ namespace DWL4200_Graphical_Display
 				value/=1000;
 			}
 			return value;
+		}
+
+		/// <summary>
+		/// The slope of an angle in degrees, in millimetres per metre.
+		/// </summary>
+		private double convert_to_mm(double angle)
+		{
+			return Math.Tan(angle * Math.PI / 180) * 1000;
+		}
+
+		/// <summary>
+		/// The slope of an angle in degrees, in inches per foot.
+		/// </summary>
+		private double convert_to_inch(double angle)
+		{
+			return Math.Tan(angle * Math.PI / 180) * 12;
 		}
     }
 }
