@@ -542,10 +542,9 @@ namespace DWL4200_Graphical_Display
             // 
             // label39
             // 
-            this.label39.AutoSize = true;
             this.label39.Location = new System.Drawing.Point(12, 532);
-            this.label39.MaximumSize = new System.Drawing.Size(460, 0);
             this.label39.Name = "label39";
+            this.label39.Size = new System.Drawing.Size(460, 40);
             // 
             // button7
             // 
