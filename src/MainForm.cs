@@ -86,31 +86,24 @@ namespace DWL4200_Graphical_Display
         private void pollTimer_Tick(object sender, EventArgs e)
         {
             readings = SensorLink.Read();
+            sensor1_connected = Push(1, (x, y) => { bubbleForm.ChildBubbleChannel1X = x; bubbleForm.ChildBubbleChannel1Y = y; });
+            sensor2_connected = Push(2, (x, y) => { bubbleForm.ChildBubbleChannel2X = x; bubbleForm.ChildBubbleChannel2Y = y; });
+            sensor3_connected = Push(3, (x, y) => { bubbleForm.ChildBubbleChannel3X = x; bubbleForm.ChildBubbleChannel3Y = y; });
+            sensor4_connected = Push(4, (x, y) => { bubbleForm.ChildBubbleChannel4X = x; bubbleForm.ChildBubbleChannel4Y = y; });
+        }
+
+        /// <summary>
+        /// Hands the sensor's raw X and Y to the setter if the sensor is connected.
+        /// </summary>
+        private bool Push(int sensor, Action<int, int> setter)
+        {
             int[] raw;
-            sensor1_connected = readings.TryGetValue(1, out raw);
-            if (sensor1_connected)
+            if (!readings.TryGetValue(sensor, out raw))
             {
-                bubbleForm.ChildBubbleChannel1X = raw[0];
-                bubbleForm.ChildBubbleChannel1Y = raw[1];
+                return false;
             }
-            sensor2_connected = readings.TryGetValue(2, out raw);
-            if (sensor2_connected)
-            {
-                bubbleForm.ChildBubbleChannel2X = raw[0];
-                bubbleForm.ChildBubbleChannel2Y = raw[1];
-            }
-            sensor3_connected = readings.TryGetValue(3, out raw);
-            if (sensor3_connected)
-            {
-                bubbleForm.ChildBubbleChannel3X = raw[0];
-                bubbleForm.ChildBubbleChannel3Y = raw[1];
-            }
-            sensor4_connected = readings.TryGetValue(4, out raw);
-            if (sensor4_connected)
-            {
-                bubbleForm.ChildBubbleChannel4X = raw[0];
-                bubbleForm.ChildBubbleChannel4Y = raw[1];
-            }
+            setter(raw[0], raw[1]);
+            return true;
         }
     }
 }
