@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 using System.Linq;
 using System.Globalization;
 using Xunit;
@@ -7,6 +8,9 @@ namespace DWL4200_Graphical_Display.Tests
 {
     public class DataListingTests
     {
+        private static DateTime Stamp(List<string> row) =>
+            DateTime.ParseExact(row[1], "yyyy.MM.dd HH:mm:ss.ff", CultureInfo.InvariantCulture);
+
         [Fact]
         public void StartListsEverySensorOncePerInterval()
         {
@@ -21,6 +25,7 @@ namespace DWL4200_Graphical_Display.Tests
                     Assert.Equal(new[] { (i + 1).ToString(), "Over Range", "Over Range", "0.10°", "-0.10°", "--", "--", "--", "--" },
                         h.Row(i).GetRange(0, 1).Concat(h.Row(i).GetRange(2, 8)));
                 }
+                Assert.Equal(800, (Stamp(h.Row(4)) - Stamp(h.Row(0))).TotalMilliseconds, 10.0);
                 Assert.True(h.Find<System.Windows.Forms.Button>("button_start").Enabled);
                 Assert.True(h.Find<System.Windows.Forms.Button>("button_clear").Enabled);
             }
@@ -89,8 +94,7 @@ namespace DWL4200_Graphical_Display.Tests
                 h.Start(2, 500);
                 h.WaitForMessage();
                 Assert.Equal(new[] { "3", "4" }, new[] { h.Row(2)[0], h.Row(3)[0] });
-                DateTime first = DateTime.ParseExact(h.Row(2)[1], "yyyy.MM.dd HH:mm:ss.ff", CultureInfo.InvariantCulture);
-                Assert.InRange((first - clicked).TotalMilliseconds, 400, 1000);
+                Assert.InRange((Stamp(h.Row(2)) - clicked).TotalMilliseconds, 400, 1000);
 
                 h.Find<System.Windows.Forms.Button>("button_clear").PerformClick();
                 Assert.Equal(0, h.Grid.Rows.Count);
