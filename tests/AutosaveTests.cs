@@ -11,7 +11,8 @@ namespace DWL4200_Graphical_Display.Tests
         public void ListingLongerThanTenSecondsIsSavedAsCsv()
         {
             // HOME is a temporary folder that test.runsettings gives the test host.
-            string folder = Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.Personal), "PC Sync Pro DWL-4200XY");
+            string home = Environment.GetFolderPath(Environment.SpecialFolder.Personal);
+            string[] before = Directory.GetDirectories(home);
             try
             {
                 using (var h = new Harness("1 301000 300000\n"))
@@ -20,6 +21,7 @@ namespace DWL4200_Graphical_Display.Tests
                     h.WaitForMessage();
                     Harness.Pump(10500);
                 }
+                string folder = Assert.Single(Directory.GetDirectories(home).Except(before));
                 string file = Assert.Single(Directory.GetFiles(folder));
                 Assert.Matches(@"^autosave_SmartBubble_\d{8}_\d{6}\.csv$", Path.GetFileName(file));
                 string[] lines = File.ReadAllLines(file);
@@ -32,7 +34,7 @@ namespace DWL4200_Graphical_Display.Tests
             }
             finally
             {
-                if (Directory.Exists(folder))
+                foreach (string folder in Directory.GetDirectories(home).Except(before))
                 {
                     Directory.Delete(folder, true);
                 }
