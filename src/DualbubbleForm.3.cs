@@ -70,9 +70,16 @@ namespace DWL4200_Graphical_Display
                 }
 
                 // Sleep(1) gives up the CPU between checks. The real wake-up can still land after
-                // the deadline by up to one scheduler tick.
+                // the deadline by up to one scheduler tick. A Stop during the wait cancels at once,
+                // before this sample is listed.
                 while (stopwatch.ElapsedMilliseconds < expectedElapsed)
                 {
+                    if (BckGndWorkerGridData.CancellationPending == true)
+                    {
+                        e.Cancel = true;
+                        return;
+                    }
+
                     System.Threading.Thread.Sleep(1);
                 }
 

@@ -80,6 +80,14 @@ namespace DWL4200_Graphical_Display.Tests
                 Assert.Equal("Data listing was cancelled.", h.WaitForMessage());
                 Assert.InRange(h.Grid.Rows.Count, 1, 10);
                 Assert.True(h.Find<System.Windows.Forms.Button>("button_start").Enabled);
+
+                // Stop while the last sample's deadline is still ahead: cancelled, and no row added.
+                int rows = h.Grid.Rows.Count;
+                h.Start(1, 5000);
+                Harness.Pump(300);
+                h.Find<System.Windows.Forms.Button>("button_stop").PerformClick();
+                Assert.Equal("Data listing was cancelled.", h.WaitForMessage());
+                Assert.Equal(rows, h.Grid.Rows.Count);
             }
         }
 
