@@ -135,7 +135,7 @@ namespace DWL4200_Graphical_Display
 				{
 					this.RealAngle1X -= 180f;
 				}
-				else if (this.RealAngle1X >= -270f && this.RealAngle1X <= -360f)
+				else if (this.RealAngle1X <= -270f && this.RealAngle1X >= -360f)
 				{
 					this.RealAngle1X += 360f;
 				}
@@ -151,7 +151,7 @@ namespace DWL4200_Graphical_Display
 				{
 					this.RealAngle1Y -= 180f;
 				}
-				else if (this.RealAngle1Y >= -270f && this.RealAngle1Y <= -360f)
+				else if (this.RealAngle1Y <= -270f && this.RealAngle1Y >= -360f)
 				{
 					this.RealAngle1Y += 360f;
 				}
@@ -458,7 +458,7 @@ namespace DWL4200_Graphical_Display
 				{
 					this.RealAngle2X -= 180f;
 				}
-				else if (this.RealAngle2X >= -270f && this.RealAngle2X <= -360f)
+				else if (this.RealAngle2X <= -270f && this.RealAngle2X >= -360f)
 				{
 					this.RealAngle2X += 360f;
 				}
@@ -474,7 +474,7 @@ namespace DWL4200_Graphical_Display
 				{
 					this.RealAngle2Y -= 180f;
 				}
-				else if (this.RealAngle2Y >= -270f && this.RealAngle2Y <= -360f)
+				else if (this.RealAngle2Y <= -270f && this.RealAngle2Y >= -360f)
 				{
 					this.RealAngle2Y += 360f;
 				}
@@ -751,7 +751,7 @@ namespace DWL4200_Graphical_Display
 				{
 					this.RealAngle3X -= 180f;
 				}
-				else if (this.RealAngle3X >= -270f && this.RealAngle3X <= -360f)
+				else if (this.RealAngle3X <= -270f && this.RealAngle3X >= -360f)
 				{
 					this.RealAngle3X += 360f;
 				}
@@ -767,7 +767,7 @@ namespace DWL4200_Graphical_Display
 				{
 					this.RealAngle3Y -= 180f;
 				}
-				else if (this.RealAngle3Y >= -270f && this.RealAngle3Y <= -360f)
+				else if (this.RealAngle3Y <= -270f && this.RealAngle3Y >= -360f)
 				{
 					this.RealAngle3Y += 360f;
 				}
@@ -1042,7 +1042,7 @@ namespace DWL4200_Graphical_Display
 				{
 					this.RealAngle4X -= 180f;
 				}
-				else if (this.RealAngle4X >= -270f && this.RealAngle4X <= -360f)
+				else if (this.RealAngle4X <= -270f && this.RealAngle4X >= -360f)
 				{
 					this.RealAngle4X += 360f;
 				}
@@ -1058,7 +1058,7 @@ namespace DWL4200_Graphical_Display
 				{
 					this.RealAngle4Y -= 180f;
 				}
-				else if (this.RealAngle4Y >= -270f && this.RealAngle4Y <= -360f)
+				else if (this.RealAngle4Y <= -270f && this.RealAngle4Y >= -360f)
 				{
 					this.RealAngle4Y += 360f;
 				}
