@@ -105,8 +105,8 @@ namespace DWL4200_Graphical_Display
 					this.label31.Visible = true;
 					// The absolute offset comes off first and the reference second. Both are in
 					// degrees, and both are applied before rounding and folding.
-					this.RealAngle1X = (float)(this.RealAngle1X - abs_meter_value1_offset_x);
-					this.RealAngle1Y = (float)(this.RealAngle1Y - abs_meter_value1_offset_y);
+					this.RealAngle1X = this.RealAngle1X - abs_meter_value1_offset_x;
+					this.RealAngle1Y = this.RealAngle1Y - abs_meter_value1_offset_y;
 				}
 				else
 				{
@@ -202,7 +202,7 @@ namespace DWL4200_Graphical_Display
 						// The chart always receives the degree value, whatever unit the labels
 						// show. The second argument comes from TimeSpan.Milliseconds, which holds
 						// only the 0–999 ms part of the interval: 1.25 s elapsed gives 0.25.
-						this.waveformPlot1.PlotYAppend((double)this.RealAngle1X, (double)elapsedX.Milliseconds * 0.001);
+						this.waveformPlot1.PlotYAppend(this.RealAngle1X, elapsedX.Milliseconds * 0.001);
 						// Timestamps are kept per sensor and axis, here put3 and put4 for sensor
 						// 1. After switching sensors, the first interval spans the time since that
 						// sensor was last plotted.
@@ -211,43 +211,43 @@ namespace DWL4200_Graphical_Display
 						this.label25.Text = "Y: " + this.RealAngle1Y.ToString(this.DWL4200) + "°";
 						this.label26.Text = "Y: " + this.RealAngle1Y.ToString(this.DWL4200) + "°";
 						TimeSpan elapsedY = DateTime.Now - this.put4_graph_time;
-						this.waveformPlot2.PlotYAppend((double)this.RealAngle1Y, (double)elapsedY.Milliseconds * 0.001);
+						this.waveformPlot2.PlotYAppend(this.RealAngle1Y, elapsedY.Milliseconds * 0.001);
 						this.put4_graph_time = DateTime.Now;
 					}
 					else if (MainForm.unit_mm)
 					{
 						// Only the label text is converted. The chart lines below still plot
 						// RealAngle1X and RealAngle1Y in degrees.
-						double num = this.convert_to_mm((double)this.RealAngle1X);
-						double num2 = this.convert_to_mm((double)this.RealAngle1Y);
+						double num = this.convert_to_mm(this.RealAngle1X);
+						double num2 = this.convert_to_mm(this.RealAngle1Y);
 						this.AngleXout.Text = "X: " + num.ToString(this.DWL4200) + "mm/M";
 						this.label29.Text = "X: " + num.ToString(this.DWL4200) + "mm/M";
 						this.label21.Text = "X: " + num.ToString(this.DWL4200) + "mm/M";
 						TimeSpan elapsedX = DateTime.Now - this.put3_graph_time;
-						this.waveformPlot1.PlotYAppend((double)this.RealAngle1X, (double)elapsedX.Milliseconds * 0.001);
+						this.waveformPlot1.PlotYAppend(this.RealAngle1X, elapsedX.Milliseconds * 0.001);
 						this.put3_graph_time = DateTime.Now;
 						this.AngleYout.Text = "Y: " + num2.ToString(this.DWL4200) + "mm/M";
 						this.label25.Text = "Y: " + num2.ToString(this.DWL4200) + "mm/M";
 						this.label26.Text = "Y: " + num2.ToString(this.DWL4200) + "mm/M";
 						TimeSpan elapsedY = DateTime.Now - this.put4_graph_time;
-						this.waveformPlot2.PlotYAppend((double)this.RealAngle1Y, (double)elapsedY.Milliseconds * 0.001);
+						this.waveformPlot2.PlotYAppend(this.RealAngle1Y, elapsedY.Milliseconds * 0.001);
 						this.put4_graph_time = DateTime.Now;
 					}
 					else if (MainForm.unit_inch)
 					{
-						double num3 = this.convert_to_inch((double)this.RealAngle1X);
-						double num4 = this.convert_to_inch((double)this.RealAngle1Y);
+						double num3 = this.convert_to_inch(this.RealAngle1X);
+						double num4 = this.convert_to_inch(this.RealAngle1Y);
 						this.AngleXout.Text = "X: " + num3.ToString(this.DWL4200_inch) + "In/Ft";
 						this.label29.Text = "X: " + num3.ToString(this.DWL4200_inch) + "In/Ft";
 						this.label21.Text = "X: " + num3.ToString(this.DWL4200_inch) + "In/Ft";
 						TimeSpan elapsedX = DateTime.Now - this.put3_graph_time;
-						this.waveformPlot1.PlotYAppend((double)this.RealAngle1X, (double)elapsedX.Milliseconds * 0.001);
+						this.waveformPlot1.PlotYAppend(this.RealAngle1X, elapsedX.Milliseconds * 0.001);
 						this.put3_graph_time = DateTime.Now;
 						this.AngleYout.Text = "Y: " + num4.ToString(this.DWL4200_inch) + "In/Ft";
 						this.label25.Text = "Y: " + num4.ToString(this.DWL4200_inch) + "In/Ft";
 						this.label26.Text = "Y: " + num4.ToString(this.DWL4200_inch) + "In/Ft";
 						TimeSpan elapsedY = DateTime.Now - this.put4_graph_time;
-						this.waveformPlot2.PlotYAppend((double)this.RealAngle1Y, (double)elapsedY.Milliseconds * 0.001);
+						this.waveformPlot2.PlotYAppend(this.RealAngle1Y, elapsedY.Milliseconds * 0.001);
 						this.put4_graph_time = DateTime.Now;
 					}
 					// The zoom is chosen by the larger axis. Both axes must be within 1° for the
@@ -435,8 +435,8 @@ namespace DWL4200_Graphical_Display
 					this.label23.Visible = true;
 					this.label27.Visible = true;
 					this.label31.Visible = true;
-					this.RealAngle2X = (float)(this.RealAngle2X - abs_meter_value2_offset_x);
-					this.RealAngle2Y = (float)(this.RealAngle2Y - abs_meter_value2_offset_y);
+					this.RealAngle2X = this.RealAngle2X - abs_meter_value2_offset_x;
+					this.RealAngle2Y = this.RealAngle2Y - abs_meter_value2_offset_y;
 				}
 				else
 				{
@@ -514,49 +514,49 @@ namespace DWL4200_Graphical_Display
 						// Sensor 2 draws on the same two charts as the other sensors but keeps its
 						// own timestamps, put5 and put6.
 						TimeSpan elapsedX = DateTime.Now - this.put5_graph_time;
-						this.waveformPlot1.PlotYAppend((double)this.RealAngle2X, (double)elapsedX.Milliseconds * 0.001);
+						this.waveformPlot1.PlotYAppend(this.RealAngle2X, elapsedX.Milliseconds * 0.001);
 						this.put5_graph_time = DateTime.Now;
 						this.AngleYout.Text = "Y: " + this.RealAngle2Y.ToString(this.DWL4200) + "°";
 						this.label25.Text = "Y: " + this.RealAngle2Y.ToString(this.DWL4200) + "°";
 						this.label26.Text = "Y: " + this.RealAngle2Y.ToString(this.DWL4200) + "°";
 						TimeSpan elapsedY = DateTime.Now - this.put6_graph_time;
-						this.waveformPlot2.PlotYAppend((double)this.RealAngle2Y, (double)elapsedY.Milliseconds * 0.001);
+						this.waveformPlot2.PlotYAppend(this.RealAngle2Y, elapsedY.Milliseconds * 0.001);
 						this.put6_graph_time = DateTime.Now;
 					}
 					else if (MainForm.unit_mm)
 					{
 						// Only the label text is converted. The charts below receive RealAngle2X
 						// and RealAngle2Y in degrees.
-						double num5 = this.convert_to_mm((double)this.RealAngle2X);
-						double num6 = this.convert_to_mm((double)this.RealAngle2Y);
+						double num5 = this.convert_to_mm(this.RealAngle2X);
+						double num6 = this.convert_to_mm(this.RealAngle2Y);
 						this.AngleXout.Text = "X: " + num5.ToString(this.DWL4200) + "mm/M";
 						this.label29.Text = "X: " + num5.ToString(this.DWL4200) + "mm/M";
 						this.label21.Text = "X: " + num5.ToString(this.DWL4200) + "mm/M";
 						TimeSpan elapsedX = DateTime.Now - this.put5_graph_time;
-						this.waveformPlot1.PlotYAppend((double)this.RealAngle2X, (double)elapsedX.Milliseconds * 0.001);
+						this.waveformPlot1.PlotYAppend(this.RealAngle2X, elapsedX.Milliseconds * 0.001);
 						this.put5_graph_time = DateTime.Now;
 						this.AngleYout.Text = "Y: " + num6.ToString(this.DWL4200) + "mm/M";
 						this.label25.Text = "Y: " + num6.ToString(this.DWL4200) + "mm/M";
 						this.label26.Text = "Y: " + num6.ToString(this.DWL4200) + "mm/M";
 						TimeSpan elapsedY = DateTime.Now - this.put6_graph_time;
-						this.waveformPlot2.PlotYAppend((double)this.RealAngle2Y, (double)elapsedY.Milliseconds * 0.001);
+						this.waveformPlot2.PlotYAppend(this.RealAngle2Y, elapsedY.Milliseconds * 0.001);
 						this.put6_graph_time = DateTime.Now;
 					}
 					else if (MainForm.unit_inch)
 					{
-						double num7 = this.convert_to_inch((double)this.RealAngle2X);
-						double num8 = this.convert_to_inch((double)this.RealAngle2Y);
+						double num7 = this.convert_to_inch(this.RealAngle2X);
+						double num8 = this.convert_to_inch(this.RealAngle2Y);
 						this.AngleXout.Text = "X: " + num7.ToString(this.DWL4200_inch) + "In/Ft";
 						this.label29.Text = "X: " + num7.ToString(this.DWL4200_inch) + "In/Ft";
 						this.label21.Text = "X: " + num7.ToString(this.DWL4200_inch) + "In/Ft";
 						TimeSpan elapsedX = DateTime.Now - this.put5_graph_time;
-						this.waveformPlot1.PlotYAppend((double)this.RealAngle2X, (double)elapsedX.Milliseconds * 0.001);
+						this.waveformPlot1.PlotYAppend(this.RealAngle2X, elapsedX.Milliseconds * 0.001);
 						this.put5_graph_time = DateTime.Now;
 						this.AngleYout.Text = "Y: " + num8.ToString(this.DWL4200_inch) + "In/Ft";
 						this.label25.Text = "Y: " + num8.ToString(this.DWL4200_inch) + "In/Ft";
 						this.label26.Text = "Y: " + num8.ToString(this.DWL4200_inch) + "In/Ft";
 						TimeSpan elapsedY = DateTime.Now - this.put6_graph_time;
-						this.waveformPlot2.PlotYAppend((double)this.RealAngle2Y, (double)elapsedY.Milliseconds * 0.001);
+						this.waveformPlot2.PlotYAppend(this.RealAngle2Y, elapsedY.Milliseconds * 0.001);
 						this.put6_graph_time = DateTime.Now;
 					}
 					// The same zoom rule and pixel scales as sensor 1 apply: 160, 40 and 10 px per
@@ -728,8 +728,8 @@ namespace DWL4200_Graphical_Display
 					this.label23.Visible = true;
 					this.label27.Visible = true;
 					this.label31.Visible = true;
-					this.RealAngle3X = (float)(this.RealAngle3X - abs_meter_value3_offset_x);
-					this.RealAngle3Y = (float)(this.RealAngle3Y - abs_meter_value3_offset_y);
+					this.RealAngle3X = this.RealAngle3X - abs_meter_value3_offset_x;
+					this.RealAngle3Y = this.RealAngle3Y - abs_meter_value3_offset_y;
 				}
 				else
 				{
@@ -807,48 +807,48 @@ namespace DWL4200_Graphical_Display
 						// Sensor 3 keeps its own chart timestamps, put7 and put8, on the shared
 						// charts.
 						TimeSpan elapsedX = DateTime.Now - this.put7_graph_time;
-						this.waveformPlot1.PlotYAppend((double)this.RealAngle3X, (double)elapsedX.Milliseconds * 0.001);
+						this.waveformPlot1.PlotYAppend(this.RealAngle3X, elapsedX.Milliseconds * 0.001);
 						this.put7_graph_time = DateTime.Now;
 						this.AngleYout.Text = "Y: " + this.RealAngle3Y.ToString(this.DWL4200) + "°";
 						this.label25.Text = "Y: " + this.RealAngle3Y.ToString(this.DWL4200) + "°";
 						this.label26.Text = "Y: " + this.RealAngle3Y.ToString(this.DWL4200) + "°";
 						TimeSpan elapsedY = DateTime.Now - this.put8_graph_time;
-						this.waveformPlot2.PlotYAppend((double)this.RealAngle3Y, (double)elapsedY.Milliseconds * 0.001);
+						this.waveformPlot2.PlotYAppend(this.RealAngle3Y, elapsedY.Milliseconds * 0.001);
 						this.put8_graph_time = DateTime.Now;
 					}
 					else if (MainForm.unit_mm)
 					{
 						// Only the label text is converted. The charts still receive degrees.
-						double num9 = this.convert_to_mm((double)this.RealAngle3X);
-						double num10 = this.convert_to_mm((double)this.RealAngle3Y);
+						double num9 = this.convert_to_mm(this.RealAngle3X);
+						double num10 = this.convert_to_mm(this.RealAngle3Y);
 						this.AngleXout.Text = "X: " + num9.ToString(this.DWL4200) + "mm/M";
 						this.label29.Text = "X: " + num9.ToString(this.DWL4200) + "mm/M";
 						this.label21.Text = "X: " + num9.ToString(this.DWL4200) + "mm/M";
 						TimeSpan elapsedX = DateTime.Now - this.put7_graph_time;
-						this.waveformPlot1.PlotYAppend((double)this.RealAngle3X, (double)elapsedX.Milliseconds * 0.001);
+						this.waveformPlot1.PlotYAppend(this.RealAngle3X, elapsedX.Milliseconds * 0.001);
 						this.put7_graph_time = DateTime.Now;
 						this.AngleYout.Text = "Y: " + num10.ToString(this.DWL4200) + "mm/M";
 						this.label25.Text = "Y: " + num10.ToString(this.DWL4200) + "mm/M";
 						this.label26.Text = "Y: " + num10.ToString(this.DWL4200) + "mm/M";
 						TimeSpan elapsedY = DateTime.Now - this.put8_graph_time;
-						this.waveformPlot2.PlotYAppend((double)this.RealAngle3Y, (double)elapsedY.Milliseconds * 0.001);
+						this.waveformPlot2.PlotYAppend(this.RealAngle3Y, elapsedY.Milliseconds * 0.001);
 						this.put8_graph_time = DateTime.Now;
 					}
 					else if (MainForm.unit_inch)
 					{
-						double num11 = this.convert_to_inch((double)this.RealAngle3X);
-						double num12 = this.convert_to_inch((double)this.RealAngle3Y);
+						double num11 = this.convert_to_inch(this.RealAngle3X);
+						double num12 = this.convert_to_inch(this.RealAngle3Y);
 						this.AngleXout.Text = "X: " + num11.ToString(this.DWL4200_inch) + "In/Ft";
 						this.label29.Text = "X: " + num11.ToString(this.DWL4200_inch) + "In/Ft";
 						this.label21.Text = "X: " + num11.ToString(this.DWL4200_inch) + "In/Ft";
 						TimeSpan elapsedX = DateTime.Now - this.put7_graph_time;
-						this.waveformPlot1.PlotYAppend((double)this.RealAngle3X, (double)elapsedX.Milliseconds * 0.001);
+						this.waveformPlot1.PlotYAppend(this.RealAngle3X, elapsedX.Milliseconds * 0.001);
 						this.put7_graph_time = DateTime.Now;
 						this.AngleYout.Text = "Y: " + num12.ToString(this.DWL4200_inch) + "In/Ft";
 						this.label25.Text = "Y: " + num12.ToString(this.DWL4200_inch) + "In/Ft";
 						this.label26.Text = "Y: " + num12.ToString(this.DWL4200_inch) + "In/Ft";
 						TimeSpan elapsedY = DateTime.Now - this.put8_graph_time;
-						this.waveformPlot2.PlotYAppend((double)this.RealAngle3Y, (double)elapsedY.Milliseconds * 0.001);
+						this.waveformPlot2.PlotYAppend(this.RealAngle3Y, elapsedY.Milliseconds * 0.001);
 						this.put8_graph_time = DateTime.Now;
 					}
 					// The same zoom thresholds apply: both axes within 1° for fine and within 4°
@@ -1019,8 +1019,8 @@ namespace DWL4200_Graphical_Display
 					this.label23.Visible = true;
 					this.label27.Visible = true;
 					this.label31.Visible = true;
-					this.RealAngle4X = (float)(this.RealAngle4X - abs_meter_value4_offset_x);
-					this.RealAngle4Y = (float)(this.RealAngle4Y - abs_meter_value4_offset_y);
+					this.RealAngle4X = this.RealAngle4X - abs_meter_value4_offset_x;
+					this.RealAngle4Y = this.RealAngle4Y - abs_meter_value4_offset_y;
 				}
 				else
 				{
@@ -1098,48 +1098,48 @@ namespace DWL4200_Graphical_Display
 						// Sensor 4 keeps its own chart timestamps, put9 and put10, on the shared
 						// charts.
 						TimeSpan elapsedX = DateTime.Now - this.put9_graph_time;
-						this.waveformPlot1.PlotYAppend((double)this.RealAngle4X, (double)elapsedX.Milliseconds * 0.001);
+						this.waveformPlot1.PlotYAppend(this.RealAngle4X, elapsedX.Milliseconds * 0.001);
 						this.put9_graph_time = DateTime.Now;
 						this.AngleYout.Text = "Y: " + this.RealAngle4Y.ToString(this.DWL4200) + "°";
 						this.label25.Text = "Y: " + this.RealAngle4Y.ToString(this.DWL4200) + "°";
 						this.label26.Text = "Y: " + this.RealAngle4Y.ToString(this.DWL4200) + "°";
 						TimeSpan elapsedY = DateTime.Now - this.put10_graph_time;
-						this.waveformPlot2.PlotYAppend((double)this.RealAngle4Y, (double)elapsedY.Milliseconds * 0.001);
+						this.waveformPlot2.PlotYAppend(this.RealAngle4Y, elapsedY.Milliseconds * 0.001);
 						this.put10_graph_time = DateTime.Now;
 					}
 					else if (MainForm.unit_mm)
 					{
 						// Only the label text is converted. The charts still receive degrees.
-						double num13 = this.convert_to_mm((double)this.RealAngle4X);
-						double num14 = this.convert_to_mm((double)this.RealAngle4Y);
+						double num13 = this.convert_to_mm(this.RealAngle4X);
+						double num14 = this.convert_to_mm(this.RealAngle4Y);
 						this.AngleXout.Text = "X: " + num13.ToString(this.DWL4200) + "mm/M";
 						this.label29.Text = "X: " + num13.ToString(this.DWL4200) + "mm/M";
 						this.label21.Text = "X: " + num13.ToString(this.DWL4200) + "mm/M";
 						TimeSpan elapsedX = DateTime.Now - this.put9_graph_time;
-						this.waveformPlot1.PlotYAppend((double)this.RealAngle4X, (double)elapsedX.Milliseconds * 0.001);
+						this.waveformPlot1.PlotYAppend(this.RealAngle4X, elapsedX.Milliseconds * 0.001);
 						this.put9_graph_time = DateTime.Now;
 						this.AngleYout.Text = "Y: " + num14.ToString(this.DWL4200) + "mm/M";
 						this.label25.Text = "Y: " + num14.ToString(this.DWL4200) + "mm/M";
 						this.label26.Text = "Y: " + num14.ToString(this.DWL4200) + "mm/M";
 						TimeSpan elapsedY = DateTime.Now - this.put10_graph_time;
-						this.waveformPlot2.PlotYAppend((double)this.RealAngle4Y, (double)elapsedY.Milliseconds * 0.001);
+						this.waveformPlot2.PlotYAppend(this.RealAngle4Y, elapsedY.Milliseconds * 0.001);
 						this.put10_graph_time = DateTime.Now;
 					}
 					else if (MainForm.unit_inch)
 					{
-						double num15 = this.convert_to_inch((double)this.RealAngle4X);
-						double num16 = this.convert_to_inch((double)this.RealAngle4Y);
+						double num15 = this.convert_to_inch(this.RealAngle4X);
+						double num16 = this.convert_to_inch(this.RealAngle4Y);
 						this.AngleXout.Text = "X: " + num15.ToString(this.DWL4200_inch) + "In/Ft";
 						this.label29.Text = "X: " + num15.ToString(this.DWL4200_inch) + "In/Ft";
 						this.label21.Text = "X: " + num15.ToString(this.DWL4200_inch) + "In/Ft";
 						TimeSpan elapsedX = DateTime.Now - this.put9_graph_time;
-						this.waveformPlot1.PlotYAppend((double)this.RealAngle4X, (double)elapsedX.Milliseconds * 0.001);
+						this.waveformPlot1.PlotYAppend(this.RealAngle4X, elapsedX.Milliseconds * 0.001);
 						this.put9_graph_time = DateTime.Now;
 						this.AngleYout.Text = "Y: " + num16.ToString(this.DWL4200_inch) + "In/Ft";
 						this.label25.Text = "Y: " + num16.ToString(this.DWL4200_inch) + "In/Ft";
 						this.label26.Text = "Y: " + num16.ToString(this.DWL4200_inch) + "In/Ft";
 						TimeSpan elapsedY = DateTime.Now - this.put10_graph_time;
-						this.waveformPlot2.PlotYAppend((double)this.RealAngle4Y, (double)elapsedY.Milliseconds * 0.001);
+						this.waveformPlot2.PlotYAppend(this.RealAngle4Y, elapsedY.Milliseconds * 0.001);
 						this.put10_graph_time = DateTime.Now;
 					}
 					// The same zoom thresholds and pixel scales apply as for the other sensors.

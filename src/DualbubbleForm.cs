@@ -379,7 +379,7 @@ namespace DWL4200_Graphical_Display
 		private float RoundOff(float value)
 		{
 			int num=1;
-			if ((double)value < 0.0)
+			if (value < 0.0)
 			{
 				// The int cast has already dropped the fraction here, so negative values move up
 				// toward zero, not down.
