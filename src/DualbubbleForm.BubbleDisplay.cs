@@ -218,34 +218,34 @@ namespace DWL4200_Graphical_Display
 					{
 						// Only the label text is converted. The chart lines below still plot
 						// RealAngle1X and RealAngle1Y in degrees.
-						double num = this.convert_to_mm(this.RealAngle1X);
-						double num2 = this.convert_to_mm(this.RealAngle1Y);
-						this.AngleXout.Text = "X: " + num.ToString(this.DWL4200) + "mm/M";
-						this.label29.Text = "X: " + num.ToString(this.DWL4200) + "mm/M";
-						this.label21.Text = "X: " + num.ToString(this.DWL4200) + "mm/M";
+						double mmX = this.convert_to_mm(this.RealAngle1X);
+						double mmY = this.convert_to_mm(this.RealAngle1Y);
+						this.AngleXout.Text = "X: " + mmX.ToString(this.DWL4200) + "mm/M";
+						this.label29.Text = "X: " + mmX.ToString(this.DWL4200) + "mm/M";
+						this.label21.Text = "X: " + mmX.ToString(this.DWL4200) + "mm/M";
 						TimeSpan elapsedX = DateTime.Now - this.put3_graph_time;
 						this.waveformPlot1.PlotYAppend(this.RealAngle1X, elapsedX.Milliseconds * 0.001);
 						this.put3_graph_time = DateTime.Now;
-						this.AngleYout.Text = "Y: " + num2.ToString(this.DWL4200) + "mm/M";
-						this.label25.Text = "Y: " + num2.ToString(this.DWL4200) + "mm/M";
-						this.label26.Text = "Y: " + num2.ToString(this.DWL4200) + "mm/M";
+						this.AngleYout.Text = "Y: " + mmY.ToString(this.DWL4200) + "mm/M";
+						this.label25.Text = "Y: " + mmY.ToString(this.DWL4200) + "mm/M";
+						this.label26.Text = "Y: " + mmY.ToString(this.DWL4200) + "mm/M";
 						TimeSpan elapsedY = DateTime.Now - this.put4_graph_time;
 						this.waveformPlot2.PlotYAppend(this.RealAngle1Y, elapsedY.Milliseconds * 0.001);
 						this.put4_graph_time = DateTime.Now;
 					}
 					else if (MainForm.unit_inch)
 					{
-						double num3 = this.convert_to_inch(this.RealAngle1X);
-						double num4 = this.convert_to_inch(this.RealAngle1Y);
-						this.AngleXout.Text = "X: " + num3.ToString(this.DWL4200_inch) + "In/Ft";
-						this.label29.Text = "X: " + num3.ToString(this.DWL4200_inch) + "In/Ft";
-						this.label21.Text = "X: " + num3.ToString(this.DWL4200_inch) + "In/Ft";
+						double inchX = this.convert_to_inch(this.RealAngle1X);
+						double inchY = this.convert_to_inch(this.RealAngle1Y);
+						this.AngleXout.Text = "X: " + inchX.ToString(this.DWL4200_inch) + "In/Ft";
+						this.label29.Text = "X: " + inchX.ToString(this.DWL4200_inch) + "In/Ft";
+						this.label21.Text = "X: " + inchX.ToString(this.DWL4200_inch) + "In/Ft";
 						TimeSpan elapsedX = DateTime.Now - this.put3_graph_time;
 						this.waveformPlot1.PlotYAppend(this.RealAngle1X, elapsedX.Milliseconds * 0.001);
 						this.put3_graph_time = DateTime.Now;
-						this.AngleYout.Text = "Y: " + num4.ToString(this.DWL4200_inch) + "In/Ft";
-						this.label25.Text = "Y: " + num4.ToString(this.DWL4200_inch) + "In/Ft";
-						this.label26.Text = "Y: " + num4.ToString(this.DWL4200_inch) + "In/Ft";
+						this.AngleYout.Text = "Y: " + inchY.ToString(this.DWL4200_inch) + "In/Ft";
+						this.label25.Text = "Y: " + inchY.ToString(this.DWL4200_inch) + "In/Ft";
+						this.label26.Text = "Y: " + inchY.ToString(this.DWL4200_inch) + "In/Ft";
 						TimeSpan elapsedY = DateTime.Now - this.put4_graph_time;
 						this.waveformPlot2.PlotYAppend(this.RealAngle1Y, elapsedY.Milliseconds * 0.001);
 						this.put4_graph_time = DateTime.Now;
@@ -527,34 +527,34 @@ namespace DWL4200_Graphical_Display
 					{
 						// Only the label text is converted. The charts below receive RealAngle2X
 						// and RealAngle2Y in degrees.
-						double num5 = this.convert_to_mm(this.RealAngle2X);
-						double num6 = this.convert_to_mm(this.RealAngle2Y);
-						this.AngleXout.Text = "X: " + num5.ToString(this.DWL4200) + "mm/M";
-						this.label29.Text = "X: " + num5.ToString(this.DWL4200) + "mm/M";
-						this.label21.Text = "X: " + num5.ToString(this.DWL4200) + "mm/M";
+						double mmX = this.convert_to_mm(this.RealAngle2X);
+						double mmY = this.convert_to_mm(this.RealAngle2Y);
+						this.AngleXout.Text = "X: " + mmX.ToString(this.DWL4200) + "mm/M";
+						this.label29.Text = "X: " + mmX.ToString(this.DWL4200) + "mm/M";
+						this.label21.Text = "X: " + mmX.ToString(this.DWL4200) + "mm/M";
 						TimeSpan elapsedX = DateTime.Now - this.put5_graph_time;
 						this.waveformPlot1.PlotYAppend(this.RealAngle2X, elapsedX.Milliseconds * 0.001);
 						this.put5_graph_time = DateTime.Now;
-						this.AngleYout.Text = "Y: " + num6.ToString(this.DWL4200) + "mm/M";
-						this.label25.Text = "Y: " + num6.ToString(this.DWL4200) + "mm/M";
-						this.label26.Text = "Y: " + num6.ToString(this.DWL4200) + "mm/M";
+						this.AngleYout.Text = "Y: " + mmY.ToString(this.DWL4200) + "mm/M";
+						this.label25.Text = "Y: " + mmY.ToString(this.DWL4200) + "mm/M";
+						this.label26.Text = "Y: " + mmY.ToString(this.DWL4200) + "mm/M";
 						TimeSpan elapsedY = DateTime.Now - this.put6_graph_time;
 						this.waveformPlot2.PlotYAppend(this.RealAngle2Y, elapsedY.Milliseconds * 0.001);
 						this.put6_graph_time = DateTime.Now;
 					}
 					else if (MainForm.unit_inch)
 					{
-						double num7 = this.convert_to_inch(this.RealAngle2X);
-						double num8 = this.convert_to_inch(this.RealAngle2Y);
-						this.AngleXout.Text = "X: " + num7.ToString(this.DWL4200_inch) + "In/Ft";
-						this.label29.Text = "X: " + num7.ToString(this.DWL4200_inch) + "In/Ft";
-						this.label21.Text = "X: " + num7.ToString(this.DWL4200_inch) + "In/Ft";
+						double inchX = this.convert_to_inch(this.RealAngle2X);
+						double inchY = this.convert_to_inch(this.RealAngle2Y);
+						this.AngleXout.Text = "X: " + inchX.ToString(this.DWL4200_inch) + "In/Ft";
+						this.label29.Text = "X: " + inchX.ToString(this.DWL4200_inch) + "In/Ft";
+						this.label21.Text = "X: " + inchX.ToString(this.DWL4200_inch) + "In/Ft";
 						TimeSpan elapsedX = DateTime.Now - this.put5_graph_time;
 						this.waveformPlot1.PlotYAppend(this.RealAngle2X, elapsedX.Milliseconds * 0.001);
 						this.put5_graph_time = DateTime.Now;
-						this.AngleYout.Text = "Y: " + num8.ToString(this.DWL4200_inch) + "In/Ft";
-						this.label25.Text = "Y: " + num8.ToString(this.DWL4200_inch) + "In/Ft";
-						this.label26.Text = "Y: " + num8.ToString(this.DWL4200_inch) + "In/Ft";
+						this.AngleYout.Text = "Y: " + inchY.ToString(this.DWL4200_inch) + "In/Ft";
+						this.label25.Text = "Y: " + inchY.ToString(this.DWL4200_inch) + "In/Ft";
+						this.label26.Text = "Y: " + inchY.ToString(this.DWL4200_inch) + "In/Ft";
 						TimeSpan elapsedY = DateTime.Now - this.put6_graph_time;
 						this.waveformPlot2.PlotYAppend(this.RealAngle2Y, elapsedY.Milliseconds * 0.001);
 						this.put6_graph_time = DateTime.Now;
@@ -819,34 +819,34 @@ namespace DWL4200_Graphical_Display
 					else if (MainForm.unit_mm)
 					{
 						// Only the label text is converted. The charts still receive degrees.
-						double num9 = this.convert_to_mm(this.RealAngle3X);
-						double num10 = this.convert_to_mm(this.RealAngle3Y);
-						this.AngleXout.Text = "X: " + num9.ToString(this.DWL4200) + "mm/M";
-						this.label29.Text = "X: " + num9.ToString(this.DWL4200) + "mm/M";
-						this.label21.Text = "X: " + num9.ToString(this.DWL4200) + "mm/M";
+						double mmX = this.convert_to_mm(this.RealAngle3X);
+						double mmY = this.convert_to_mm(this.RealAngle3Y);
+						this.AngleXout.Text = "X: " + mmX.ToString(this.DWL4200) + "mm/M";
+						this.label29.Text = "X: " + mmX.ToString(this.DWL4200) + "mm/M";
+						this.label21.Text = "X: " + mmX.ToString(this.DWL4200) + "mm/M";
 						TimeSpan elapsedX = DateTime.Now - this.put7_graph_time;
 						this.waveformPlot1.PlotYAppend(this.RealAngle3X, elapsedX.Milliseconds * 0.001);
 						this.put7_graph_time = DateTime.Now;
-						this.AngleYout.Text = "Y: " + num10.ToString(this.DWL4200) + "mm/M";
-						this.label25.Text = "Y: " + num10.ToString(this.DWL4200) + "mm/M";
-						this.label26.Text = "Y: " + num10.ToString(this.DWL4200) + "mm/M";
+						this.AngleYout.Text = "Y: " + mmY.ToString(this.DWL4200) + "mm/M";
+						this.label25.Text = "Y: " + mmY.ToString(this.DWL4200) + "mm/M";
+						this.label26.Text = "Y: " + mmY.ToString(this.DWL4200) + "mm/M";
 						TimeSpan elapsedY = DateTime.Now - this.put8_graph_time;
 						this.waveformPlot2.PlotYAppend(this.RealAngle3Y, elapsedY.Milliseconds * 0.001);
 						this.put8_graph_time = DateTime.Now;
 					}
 					else if (MainForm.unit_inch)
 					{
-						double num11 = this.convert_to_inch(this.RealAngle3X);
-						double num12 = this.convert_to_inch(this.RealAngle3Y);
-						this.AngleXout.Text = "X: " + num11.ToString(this.DWL4200_inch) + "In/Ft";
-						this.label29.Text = "X: " + num11.ToString(this.DWL4200_inch) + "In/Ft";
-						this.label21.Text = "X: " + num11.ToString(this.DWL4200_inch) + "In/Ft";
+						double inchX = this.convert_to_inch(this.RealAngle3X);
+						double inchY = this.convert_to_inch(this.RealAngle3Y);
+						this.AngleXout.Text = "X: " + inchX.ToString(this.DWL4200_inch) + "In/Ft";
+						this.label29.Text = "X: " + inchX.ToString(this.DWL4200_inch) + "In/Ft";
+						this.label21.Text = "X: " + inchX.ToString(this.DWL4200_inch) + "In/Ft";
 						TimeSpan elapsedX = DateTime.Now - this.put7_graph_time;
 						this.waveformPlot1.PlotYAppend(this.RealAngle3X, elapsedX.Milliseconds * 0.001);
 						this.put7_graph_time = DateTime.Now;
-						this.AngleYout.Text = "Y: " + num12.ToString(this.DWL4200_inch) + "In/Ft";
-						this.label25.Text = "Y: " + num12.ToString(this.DWL4200_inch) + "In/Ft";
-						this.label26.Text = "Y: " + num12.ToString(this.DWL4200_inch) + "In/Ft";
+						this.AngleYout.Text = "Y: " + inchY.ToString(this.DWL4200_inch) + "In/Ft";
+						this.label25.Text = "Y: " + inchY.ToString(this.DWL4200_inch) + "In/Ft";
+						this.label26.Text = "Y: " + inchY.ToString(this.DWL4200_inch) + "In/Ft";
 						TimeSpan elapsedY = DateTime.Now - this.put8_graph_time;
 						this.waveformPlot2.PlotYAppend(this.RealAngle3Y, elapsedY.Milliseconds * 0.001);
 						this.put8_graph_time = DateTime.Now;
@@ -1110,34 +1110,34 @@ namespace DWL4200_Graphical_Display
 					else if (MainForm.unit_mm)
 					{
 						// Only the label text is converted. The charts still receive degrees.
-						double num13 = this.convert_to_mm(this.RealAngle4X);
-						double num14 = this.convert_to_mm(this.RealAngle4Y);
-						this.AngleXout.Text = "X: " + num13.ToString(this.DWL4200) + "mm/M";
-						this.label29.Text = "X: " + num13.ToString(this.DWL4200) + "mm/M";
-						this.label21.Text = "X: " + num13.ToString(this.DWL4200) + "mm/M";
+						double mmX = this.convert_to_mm(this.RealAngle4X);
+						double mmY = this.convert_to_mm(this.RealAngle4Y);
+						this.AngleXout.Text = "X: " + mmX.ToString(this.DWL4200) + "mm/M";
+						this.label29.Text = "X: " + mmX.ToString(this.DWL4200) + "mm/M";
+						this.label21.Text = "X: " + mmX.ToString(this.DWL4200) + "mm/M";
 						TimeSpan elapsedX = DateTime.Now - this.put9_graph_time;
 						this.waveformPlot1.PlotYAppend(this.RealAngle4X, elapsedX.Milliseconds * 0.001);
 						this.put9_graph_time = DateTime.Now;
-						this.AngleYout.Text = "Y: " + num14.ToString(this.DWL4200) + "mm/M";
-						this.label25.Text = "Y: " + num14.ToString(this.DWL4200) + "mm/M";
-						this.label26.Text = "Y: " + num14.ToString(this.DWL4200) + "mm/M";
+						this.AngleYout.Text = "Y: " + mmY.ToString(this.DWL4200) + "mm/M";
+						this.label25.Text = "Y: " + mmY.ToString(this.DWL4200) + "mm/M";
+						this.label26.Text = "Y: " + mmY.ToString(this.DWL4200) + "mm/M";
 						TimeSpan elapsedY = DateTime.Now - this.put10_graph_time;
 						this.waveformPlot2.PlotYAppend(this.RealAngle4Y, elapsedY.Milliseconds * 0.001);
 						this.put10_graph_time = DateTime.Now;
 					}
 					else if (MainForm.unit_inch)
 					{
-						double num15 = this.convert_to_inch(this.RealAngle4X);
-						double num16 = this.convert_to_inch(this.RealAngle4Y);
-						this.AngleXout.Text = "X: " + num15.ToString(this.DWL4200_inch) + "In/Ft";
-						this.label29.Text = "X: " + num15.ToString(this.DWL4200_inch) + "In/Ft";
-						this.label21.Text = "X: " + num15.ToString(this.DWL4200_inch) + "In/Ft";
+						double inchX = this.convert_to_inch(this.RealAngle4X);
+						double inchY = this.convert_to_inch(this.RealAngle4Y);
+						this.AngleXout.Text = "X: " + inchX.ToString(this.DWL4200_inch) + "In/Ft";
+						this.label29.Text = "X: " + inchX.ToString(this.DWL4200_inch) + "In/Ft";
+						this.label21.Text = "X: " + inchX.ToString(this.DWL4200_inch) + "In/Ft";
 						TimeSpan elapsedX = DateTime.Now - this.put9_graph_time;
 						this.waveformPlot1.PlotYAppend(this.RealAngle4X, elapsedX.Milliseconds * 0.001);
 						this.put9_graph_time = DateTime.Now;
-						this.AngleYout.Text = "Y: " + num16.ToString(this.DWL4200_inch) + "In/Ft";
-						this.label25.Text = "Y: " + num16.ToString(this.DWL4200_inch) + "In/Ft";
-						this.label26.Text = "Y: " + num16.ToString(this.DWL4200_inch) + "In/Ft";
+						this.AngleYout.Text = "Y: " + inchY.ToString(this.DWL4200_inch) + "In/Ft";
+						this.label25.Text = "Y: " + inchY.ToString(this.DWL4200_inch) + "In/Ft";
+						this.label26.Text = "Y: " + inchY.ToString(this.DWL4200_inch) + "In/Ft";
 						TimeSpan elapsedY = DateTime.Now - this.put10_graph_time;
 						this.waveformPlot2.PlotYAppend(this.RealAngle4Y, elapsedY.Milliseconds * 0.001);
 						this.put10_graph_time = DateTime.Now;
