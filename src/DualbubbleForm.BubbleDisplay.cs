@@ -16,7 +16,7 @@ namespace DWL4200_Graphical_Display
 			// Only the selected sensor is processed. The four branches repeat the same steps with
 			// that sensor's reference, offsets, flags and timestamps. A value outside 1–4 leaves
 			// the whole display untouched.
-			if (selected_sensor == 1)
+			if (selected_sensor == sensor1)
 			{
 				if (MainForm.alt_zero_dual_on)
 				{
@@ -167,7 +167,7 @@ namespace DWL4200_Graphical_Display
 				// folding, so an offset can bring a reading back within 17°. In this branch
 				// nothing is plotted, and the panels, bubble positions and arrows keep the state
 				// the last in-range tick left them in.
-				if (Math.Abs(this.RealAngle1X) > 17f || Math.Abs(this.RealAngle1Y) > 17f)
+				if (Math.Abs(this.RealAngle1X) > max_value || Math.Abs(this.RealAngle1Y) > max_value)
 				{
 					this.label1.Visible = true;
 					this.label6.Visible = true;
@@ -359,7 +359,7 @@ namespace DWL4200_Graphical_Display
 					return;
 				}
 			}
-			else if (selected_sensor == 2)
+			else if (selected_sensor == sensor2)
 			{
 				if (MainForm.alt_zero_dual_on)
 				{
@@ -486,7 +486,7 @@ namespace DWL4200_Graphical_Display
 				{
 					this.RealAngle2Y += 180f;
 				}
-				if (Math.Abs(this.RealAngle2X) > 17f || Math.Abs(this.RealAngle2Y) > 17f)
+				if (Math.Abs(this.RealAngle2X) > max_value || Math.Abs(this.RealAngle2Y) > max_value)
 				{
 					this.label1.Visible = true;
 					this.label6.Visible = true;
@@ -652,7 +652,7 @@ namespace DWL4200_Graphical_Display
 					return;
 				}
 			}
-			else if (selected_sensor == 3)
+			else if (selected_sensor == sensor3)
 			{
 				if (MainForm.alt_zero_dual_on)
 				{
@@ -779,7 +779,7 @@ namespace DWL4200_Graphical_Display
 				{
 					this.RealAngle3Y += 180f;
 				}
-				if (Math.Abs(this.RealAngle3X) > 17f || Math.Abs(this.RealAngle3Y) > 17f)
+				if (Math.Abs(this.RealAngle3X) > max_value || Math.Abs(this.RealAngle3Y) > max_value)
 				{
 					this.label1.Visible = true;
 					this.label6.Visible = true;
@@ -944,7 +944,7 @@ namespace DWL4200_Graphical_Display
 					return;
 				}
 			}
-			else if (selected_sensor == 4)
+			else if (selected_sensor == sensor4)
 			{
 				if (MainForm.alt_zero_dual_on)
 				{
@@ -1070,7 +1070,7 @@ namespace DWL4200_Graphical_Display
 				{
 					this.RealAngle4Y += 180f;
 				}
-				if (Math.Abs(this.RealAngle4X) > 17f || Math.Abs(this.RealAngle4Y) > 17f)
+				if (Math.Abs(this.RealAngle4X) > max_value || Math.Abs(this.RealAngle4Y) > max_value)
 				{
 					this.label1.Visible = true;
 					this.label6.Visible = true;

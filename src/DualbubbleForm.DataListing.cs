@@ -135,7 +135,7 @@ namespace DWL4200_Graphical_Display
                         RealAngle1Y_save -= 360;
                     }
 
-                    if (Math.Abs(RealAngle1X_save) < 17 && Math.Abs(RealAngle1Y_save) < 17)
+                    if (Math.Abs(RealAngle1X_save) < max_value && Math.Abs(RealAngle1Y_save) < max_value)
                     {
                         // If no unit flag is set, the strings keep the text from the previous
                         // sample. On the first sample they stay empty.
@@ -210,7 +210,7 @@ namespace DWL4200_Graphical_Display
                         RealAngle2Y_save -= 360;
                     }
 
-                    if (Math.Abs(RealAngle2X_save) < 17 && Math.Abs(RealAngle2Y_save) < 17)
+                    if (Math.Abs(RealAngle2X_save) < max_value && Math.Abs(RealAngle2Y_save) < max_value)
                     {
                         if (MainForm.unit_degree == true)
                         {
@@ -277,7 +277,7 @@ namespace DWL4200_Graphical_Display
                         RealAngle3Y_save -= 360;
                     }
 
-                    if (Math.Abs(RealAngle3X_save) < 17 && Math.Abs(RealAngle3Y_save) < 17)
+                    if (Math.Abs(RealAngle3X_save) < max_value && Math.Abs(RealAngle3Y_save) < max_value)
                     {
                         if (MainForm.unit_degree == true)
                         {
@@ -344,7 +344,7 @@ namespace DWL4200_Graphical_Display
                         RealAngle4Y_save -= 360;
                     }
 
-                    if (Math.Abs(RealAngle4X_save) < 17 && Math.Abs(RealAngle4Y_save) < 17)
+                    if (Math.Abs(RealAngle4X_save) < max_value && Math.Abs(RealAngle4Y_save) < max_value)
                     {
                         if (MainForm.unit_degree == true)
                         {
