@@ -453,7 +453,7 @@ namespace DWL4200_Graphical_Display
             Directory.CreateDirectory(folderPath);
 
             // File path
-            string fileName = $"autosave_SmartBubble_{DateTime.Now:yyyyMMdd_HHmmss}.csv";
+            string fileName = $"autosave_SmartBubble_{timestamp}.csv";
             // Personal resolves to the user's Documents folder. CreateDirectory does nothing if
             // the folder already exists.
             string filePath = Path.Combine(folderPath, fileName);
