@@ -344,11 +344,11 @@ namespace DWL4200_Graphical_Display
 		{
 			get
 			{
-				CreateParams params1 = base.CreateParams;
-				// -33554433 is ~0x02000000, so this clears only bit 25 of the window style and
-				// keeps every other style bit that the base form sets up.
-				params1.Style &= -33554433;
-				return params1;
+				CreateParams createParams = base.CreateParams;
+				// This clears only bit 25 of the window style and keeps every other style bit
+				// that the base form sets up.
+				createParams.Style &= ~0x02000000;
+				return createParams;
 			}
 		}
 
